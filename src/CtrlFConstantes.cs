@@ -10,6 +10,20 @@ namespace Quatevia.ControlFiness
     {
         #region constantes VisualBasic
 
+        /// <summary>
+        /// Fin de ligne Visual Basic (CrLf)
+        /// </summary>
+        public const string C_CRLF = "\r\n";
+
+        /// <summary>
+        /// Délimiteur des colonnes d'une ligne du référentiel
+        /// </summary>
+        public const string C_MSG_SPLIT_DELIMITEUR = ";";
+
+        /// <summary>
+        /// Clef de chiffrement du fichier du référentiel
+        /// </summary>
+        public const string C_CLEF_CRYPTO = "Quatevia.ControlFiness.Referentiel";
             
         /// <summary>
         /// Each property fetches its text anew on every read through LookupConstant, so callers get
