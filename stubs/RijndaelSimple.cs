@@ -27,7 +27,7 @@ namespace Quatevia.Outils.Crypto
             using (Aes lAes = Aes.Create())
             {
                 lAes.Key = lCles.AsSpan(0, 32).ToArray();
-                byte[] lClair = lAes.DecryptCbc(Convert.FromBase64String(sTexteChiffre.Trim()), lCles.AsSpan(32, 16), PaddingMode.PKCS7);
+                byte[] lClair = lAes.DecryptCbc(Convert.FromBase64String(sTexteChiffre), lCles.AsSpan(32, 16), PaddingMode.PKCS7);
                 return Encoding.UTF8.GetString(lClair);
             }
         }
