@@ -40,9 +40,10 @@ namespace Quatevia.ControlFiness
         public static String getChaine(CtrlFiness ctlfiness)
         {
 
-            // The key joins six fields in this order. String.Concat treats null as empty, so a
-            // null field and an empty one give the same key.
-            return  String.Concat(ctlfiness.Finesspmsi, ctlfiness.NoFinessJur, ctlfiness.NoFinessEta, ctlfiness.CorporateName, ctlfiness.SsrCode,  ctlfiness.Annee);
+            // The key joins six fields in this order, split by the column delimiter, which no
+            // loaded field holds. String.Join treats null as empty, so a null field and an empty
+            // one give the same key.
+            return  String.Join(CtrlFConstantes.C_MSG_SPLIT_DELIMITEUR, ctlfiness.Finesspmsi, ctlfiness.NoFinessJur, ctlfiness.NoFinessEta, ctlfiness.CorporateName, ctlfiness.SsrCode,  ctlfiness.Annee);
             
         }
 

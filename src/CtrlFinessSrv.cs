@@ -470,7 +470,8 @@ namespace Quatevia.ControlFiness
                                 lFiness.PsyCode = lLignefiness[9];
                                 break;
                             default:
-                                break;
+                                //On jette une exception
+                                throw new Exception(CtrlFConstantes.C_MSG_DELIMITEUR);
                         }
                    
 

@@ -91,6 +91,7 @@ namespace Quatevia.ControlFiness.Tests
         public void Chargement_UneLigneFausseArreteLeChargementAvecLeMessageDeSonControle()
         {
             Assert.Contains(CtrlFConstantes.C_MSG_DELIMITEUR, ErreurDeChargement(C_LIGNE_11 + "\nsans delimiteur"));
+            Assert.Contains(CtrlFConstantes.C_MSG_DELIMITEUR, ErreurDeChargement(C_LIGNE_11 + ";12"));
             Assert.Contains(CtrlFConstantes.C_MSG_NIVEAU_VIDE, ErreurDeChargement("P;J;E;R;1;1;0;0;I;;2025"));
             Assert.Contains(CtrlFConstantes.C_MSG_SMUR_VIDE, ErreurDeChargement("P;J;E;R;1;1;;1;0;0;I;N;2025"));
         }
