@@ -1,5 +1,3 @@
-using System.Runtime.CompilerServices;
-
 namespace Quatevia.ControlFiness
 {
     /// <summary>
@@ -15,33 +13,25 @@ namespace Quatevia.ControlFiness
 
         public string Finesspmsi
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get { return _finessPmsi; }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set { _finessPmsi = value; }
         }
 
         public string NoFinessJur
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get { return _noFinessJur; }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set { _noFinessJur = value; }
         }
 
         public string NoFinessEta
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get { return _noFinessEta; }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set { _noFinessEta = value; }
         }
 
         public string CorporateName
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get { return _raiSocEt; }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set { _raiSocEt = value; }
         }
 
@@ -52,49 +42,37 @@ namespace Quatevia.ControlFiness
         /// </summary>
         public string McoCode
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get { return _mco; }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set { _mco = value; }
         }
 
         public string McoAceCode
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get { return _mco_ace; }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set { _mco_ace = value; }
         }
 
         public string SsrCode
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get { return _ssr; }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set { _ssr = value; }
         }
 
         public string HadCode
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get { return _had; }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set { _had = value; }
         }
 
         public string PsyCode
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get { return _psy; }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set { _psy = value; }
         }
 
         public string Mco_Smur
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get{return _mco_smur;}
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set{ _mco_smur = value;}
         }
 
@@ -104,17 +82,13 @@ namespace Quatevia.ControlFiness
         /// </summary>
         public string IdRes
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get { return _idRes; }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set { _idRes = value; }
         }
 
         public string Niveau
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get { return _niveau; }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set { _niveau = value; }
         }
 
@@ -124,9 +98,7 @@ namespace Quatevia.ControlFiness
         /// </summary>
         public string Annee
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get { return _annee; }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set { _annee = value; }
         }
 
@@ -139,7 +111,6 @@ namespace Quatevia.ControlFiness
         /// <param name="raiSocEt">Une chaine de caratères readable</param>
         /// <param name="ssr">Un entier correspondant au finess ssr de l'établissement</param>
         /// <param name="annee">Un entier correspondant à l'année du programme en cours</param>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public CtrlFiness(string finessPmsi, string noFinessJur, string noFinessEta, string raiSocEt, string mco, string ssr, string had, string psy, string idRes, string niveau, string annee)
         {
             // This constructor sets the MCO, SSR, HAD and PSY codes. It leaves McoAceCode and
@@ -154,7 +125,6 @@ namespace Quatevia.ControlFiness
         /// the comparer key, so these records are matched on the establishment fields, the name and
         /// the year only.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public CtrlFiness(string finessPmsi, string noFinessJur, string noFinessEta, string raiSocEt, string idRes, string niveau, string annee)
         {
             // Any argument may be null. Nothing here checks or trims the values, so the comparer

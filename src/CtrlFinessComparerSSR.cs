@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Runtime.CompilerServices;
 
 namespace Quatevia.ControlFiness
 {
@@ -11,7 +10,6 @@ namespace Quatevia.ControlFiness
     public class CtrlFinessComparerSSR : IEqualityComparer<CtrlFiness>
     {
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public bool Equals(CtrlFiness x, CtrlFiness y)
         {
             // The same reference, or two nulls, count as equal. If only one side is null, the
@@ -25,7 +23,6 @@ namespace Quatevia.ControlFiness
             return getChaine(x) == getChaine(y);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public int GetHashCode(CtrlFiness ctlfiness)
         {
             if (ctlfiness == null) return 0;
@@ -36,7 +33,6 @@ namespace Quatevia.ControlFiness
 
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static String getChaine(CtrlFiness ctlfiness)
         {
 
