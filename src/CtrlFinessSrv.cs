@@ -510,8 +510,7 @@ namespace Quatevia.ControlFiness
         /// </summary>
         private void KTestFinChaine(ref string[] lstTab, ref string sText)
         {
-            int liNbcaractereTest = default(int);
-            string[] lastTab = lstTab;
+            int liNbcaractereTest = 0;
 
             try
             {
@@ -545,11 +544,10 @@ namespace Quatevia.ControlFiness
                     }
                 }
 
-                // lastTab holds the same array as lstTab, so the rebuilt line already contains the
-                // cleaned values. Because sText starts as null, the first concatenation yields
-                // just the first field.
+                // The rebuilt line contains the cleaned values. Because sText starts as null, the
+                // first concatenation yields just the first field.
                 sText = null;
-                foreach (string lsLib in lastTab)
+                foreach (string lsLib in lstTab)
                 {
                     sText = sText + lsLib + CtrlFConstantes.C_MSG_SPLIT_DELIMITEUR;
                 }
