@@ -330,7 +330,7 @@ namespace Quatevia.ControlFiness
                         }
 
                         // on splite la ligne pour récuperer les différentes constituantes du FINESS
-                        string[] lLignefiness = sLigne.Split(new char[] { ';' });
+                        string[] lLignefiness = sLigne.Split(CtrlFConstantes.C_MSG_SPLIT_DELIMITEUR);
 
                         // On nettoie les constituantes de la ligne
                         KTestFinChaine(ref lLignefiness, ref sLigne);
